@@ -18,7 +18,7 @@ namespace PlayCountsBackup
         public void BackupITunesDb() {
             string fPath = iPod.FileSystem.ITunesSDPath;
             if (iPod.FileSystem.FileExists(fPath))
-                File.Copy(fPath, fPath + "", true);
+                File.Copy(fPath, fPath + ".bak", true);
         }
         public void WriteDatabase() {
             string fPath = iPod.FileSystem.ITunesSDPath;

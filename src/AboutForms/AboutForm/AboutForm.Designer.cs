@@ -413,6 +413,12 @@ namespace AboutForms
             Startup.StartupTasks.NFRlOh1zVDONm();
         }
 
+        internal static void PrepareForm(
+            object a)
+        {
+            ((AboutForm)a).components = new System.ComponentModel.Container();
+        }
+
         internal static DateTime GetCurrentTime()
         {
             return DateTime.Now;
