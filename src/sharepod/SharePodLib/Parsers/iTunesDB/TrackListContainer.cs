@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using System.Windows.Forms;
 using AboutForms;
 using SharePodLib.DataTypes;
 
@@ -22,7 +21,7 @@ namespace SharePodLib.Parsers.iTunesDB
             {
                 splash = new AboutForm();
                 splash.Show();
-                Application.DoEvents();
+                AboutForm.ProcessPendingEvents();
             }
             byte[] db = File.ReadAllBytes(iPod.FileSystem.ITunesDBPath);
             int offset = BitConverter.ToInt32(db, 4);
