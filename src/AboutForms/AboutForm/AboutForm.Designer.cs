@@ -39,49 +39,49 @@ namespace AboutForms
             SuspendControlLayout(this);
 
             SetAnchor(secondLineLabel, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-            SetFont(secondLineLabel, new Font(zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1682), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetFont(secondLineLabel, new Font(SharePodLib.StringTable.GetString(1682), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetLocation(secondLineLabel, new Point(28, 141));
-            SetName(secondLineLabel, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1698));
+            SetName(secondLineLabel, SharePodLib.StringTable.GetString(1698));
             SetSize(secondLineLabel, new Size(221, 13));
             SetTabIndex(secondLineLabel, 6);
-            SetText(secondLineLabel, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1714));
+            SetText(secondLineLabel, SharePodLib.StringTable.GetString(1714));
 
             SetAnchor(firstLineLabel, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-            SetFont(firstLineLabel, new Font(zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1770), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetFont(firstLineLabel, new Font(SharePodLib.StringTable.GetString(1770), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetLocation(firstLineLabel, new Point(28, 116));
-            SetName(firstLineLabel, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1786));
+            SetName(firstLineLabel, SharePodLib.StringTable.GetString(1786));
             SetSize(firstLineLabel, new Size(221, 13));
             SetTabIndex(firstLineLabel, 7);
-            SetText(firstLineLabel, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1802));
+            SetText(firstLineLabel, SharePodLib.StringTable.GetString(1802));
 
             SetAnchor(bannerPanel, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
             SetBackColor(bannerPanel, MakeColor(37, 34, 41));
             SetLocation(bannerPanel, new Point(0, 52));
-            SetName(bannerPanel, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1868));
+            SetName(bannerPanel, SharePodLib.StringTable.GetString(1868));
             SetSize(bannerPanel, new Size(414, 40));
             SetTabIndex(bannerPanel, 8);
 
             SetLocation(separatorGroupBox, new Point(-1, 93));
-            SetName(separatorGroupBox, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1884));
+            SetName(separatorGroupBox, SharePodLib.StringTable.GetString(1884));
             SetSize(separatorGroupBox, new Size(415, 2));
             SetTabIndex(separatorGroupBox, 9);
             SetGroupBoxTabStop(separatorGroupBox, false);
 
             SetImage(logoPictureBox, GetLogoImage());
             SetLocation(logoPictureBox, new Point(0, 0));
-            SetName(logoPictureBox, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1906));
+            SetName(logoPictureBox, SharePodLib.StringTable.GetString(1906));
             SetSize(logoPictureBox, new Size(416, 85));
             SetPictureBoxTabIndex(logoPictureBox, 5);
             SetPictureBoxTabStop(logoPictureBox, false);
 
             SetAutoSize(versionLabel, true);
-            SetFont(versionLabel, new Font(zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1932), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetFont(versionLabel, new Font(SharePodLib.StringTable.GetString(1932), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetForeColor(versionLabel, GetGrayColor());
             SetLocation(versionLabel, new Point(337, 141));
-            SetName(versionLabel, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1948));
+            SetName(versionLabel, SharePodLib.StringTable.GetString(1948));
             SetSize(versionLabel, new Size(35, 13));
             SetTabIndex(versionLabel, 10);
-            SetText(versionLabel, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1976));
+            SetText(versionLabel, SharePodLib.StringTable.GetString(1976));
 
             SetAutoScaleDimensions(this, new SizeF(7f, 13f));
             SetAutoScaleMode(this, AutoScaleMode.Font);
@@ -95,15 +95,15 @@ namespace AboutForms
             AddControl(GetControls(this), secondLineLabel);
             AddControl(GetControls(this), logoPictureBox);
             AddControl(GetControls(this), bannerPanel);
-            SetFont(this, new Font(zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(1992), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0));
+            SetFont(this, new Font(SharePodLib.StringTable.GetString(1992), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0));
             SetFormBorderStyle(this, FormBorderStyle.FixedDialog);
             SetMaximizeBox(this, false);
             SetMinimizeBox(this, false);
-            SetFormName(this, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(2036));
+            SetFormName(this, SharePodLib.StringTable.GetString(2036));
             SetShowIcon(this, false);
             SetShowInTaskbar(this, false);
             SetStartPosition(this, FormStartPosition.CenterScreen);
-            SetText(this, zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(2062));
+            SetText(this, SharePodLib.StringTable.GetString(2062));
             SetTopMost(this, true);
             EndInitialize(logoPictureBox);
             ResumeControlLayout(this, false);
@@ -118,7 +118,7 @@ namespace AboutForms
 
             startTime = GetCurrentTime();
             var version = (Version)GetAssemblyVersion(GetAssemblyName(GetThisAssembly()));
-            SetText(versionLabel, ConcatStrings(zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(2086), version.ToString()));
+            SetText(versionLabel, ConcatStrings(SharePodLib.StringTable.GetString(2086), version.ToString()));
         }
 
         public void WaitAndClose()

@@ -6,7 +6,7 @@ namespace IPhoneConnector
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public IPhoneNotificationException()
-			: base(zxgLSKqVcauQHbC4GfN.WSh9PmqKCQdXgBU0stl.tUGHqnxQbM(43170))
+			: base(SharePodLib.StringTable.GetString(43170))
 		{
         }
 	}

@@ -1,11 +1,11 @@
 using System;
 
-namespace zxgLSKqVcauQHbC4GfN
+namespace SharePodLib
 {
     // The product's string table: the texts that the forms and the library ask for by offset.
-    internal static class WSh9PmqKCQdXgBU0stl
+    internal static class StringTable
     {
-        internal static string tUGHqnxQbM(int offset)
+        internal static string GetString(int offset)
         {
             switch (offset)
             {
