@@ -5,7 +5,7 @@ namespace Startup
     // The start-up that the UI needs before any control is made.
     internal static class StartupTasks
     {
-        internal static void NFRlOh1zVDONm()
+        internal static void Run()
         {
             Application.EnableVisualStyles();
         }

@@ -410,7 +410,7 @@ namespace AboutForms
 
         internal static void RunBootstrap()
         {
-            Startup.StartupTasks.NFRlOh1zVDONm();
+            Startup.StartupTasks.Run();
         }
 
         internal static void PrepareForm(
