@@ -15,16 +15,16 @@ namespace AboutForms
         private object versionLabel;
         private DateTime startTime;
 
-        protected override void Dispose(bool a)
+        protected override void Dispose(bool disposing)
         {
-            if (a)
+            if (disposing)
             {
                 if (components != null)
                 {
                     DisposeObject(components);
                 }
             }
-            base.Dispose(a);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
@@ -148,92 +148,92 @@ namespace AboutForms
         }
 
         internal static void DisposeObject(
-            object a)
+            object disposable)
         {
-            ((IDisposable)a).Dispose();
+            ((IDisposable)disposable).Dispose();
         }
 
         internal static void BeginInitialize(
-            object a)
+            object component)
         {
-            ((System.ComponentModel.ISupportInitialize)a).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)component).BeginInit();
         }
 
         internal static void SuspendControlLayout(
-            object a)
+            object control)
         {
-            ((Control)a).SuspendLayout();
+            ((Control)control).SuspendLayout();
         }
 
         internal static void SetAnchor(
-            object a,
-            AnchorStyles e)
+            object control,
+            AnchorStyles anchor)
         {
-            ((Control)a).Anchor = e;
+            ((Control)control).Anchor = anchor;
         }
 
         internal static void SetFont(
-            object a,
-            object e)
+            object control,
+            object font)
         {
-            ((Control)a).Font = (Font)e;
+            ((Control)control).Font = (Font)font;
         }
 
         internal static void SetLocation(
-            object a,
-            Point e)
+            object control,
+            Point location)
         {
-            ((Control)a).Location = e;
+            ((Control)control).Location = location;
         }
 
         internal static void SetName(
-            object a,
-            object e)
+            object control,
+            object name)
         {
-            ((Control)a).Name = (string)e;
+            ((Control)control).Name = (string)name;
         }
 
         internal static void SetSize(
-            object a,
-            Size e)
+            object control,
+            Size size)
         {
-            ((Control)a).Size = e;
+            ((Control)control).Size = size;
         }
 
         internal static void SetTabIndex(
-            object a,
-            int e)
+            object control,
+            int tabIndex)
         {
-            ((Control)a).TabIndex = e;
+            ((Control)control).TabIndex = tabIndex;
         }
 
         internal static void SetText(
-            object a,
-            object e)
+            object control,
+            object text)
         {
-            ((Control)a).Text = (string)e;
+            ((Control)control).Text = (string)text;
         }
 
         internal static Color MakeColor(
-            int a,
-            int e,
-            int g)
+            int red,
+            int green,
+            int blue)
         {
-            return Color.FromArgb(a, e, g);
+            return Color.FromArgb(red, green, blue);
         }
 
         internal static void SetBackColor(
-            object a,
-            Color e)
+            object control,
+            Color color)
         {
-            ((Control)a).BackColor = e;
+            ((Control)control).BackColor = color;
         }
 
         internal static void SetGroupBoxTabStop(
-            object a,
-            bool e)
+            object groupBox,
+            bool tabStop)
         {
-            ((GroupBox)a).TabStop = e;
+            ((GroupBox)groupBox).TabStop = tabStop;
         }
 
         internal static object GetLogoImage()
@@ -242,30 +242,30 @@ namespace AboutForms
         }
 
         internal static void SetImage(
-            object a,
-            object e)
+            object pictureBox,
+            object image)
         {
-            ((PictureBox)a).Image = (Image)e;
+            ((PictureBox)pictureBox).Image = (Image)image;
         }
 
         internal static void SetPictureBoxTabIndex(
-            object a,
-            int e)
+            object pictureBox,
+            int tabIndex)
         {
-            ((PictureBox)a).TabIndex = e;
+            ((PictureBox)pictureBox).TabIndex = tabIndex;
         }
         internal static void SetPictureBoxTabStop(
-            object a,
-            bool e)
+            object pictureBox,
+            bool tabStop)
         {
-            ((PictureBox)a).TabStop = e;
+            ((PictureBox)pictureBox).TabStop = tabStop;
         }
 
         internal static void SetAutoSize(
-            object a,
-            bool e)
+            object control,
+            bool autoSize)
         {
-            ((Control)a).AutoSize = e;
+            ((Control)control).AutoSize = autoSize;
         }
 
         internal static Color GetGrayColor()
@@ -274,24 +274,24 @@ namespace AboutForms
         }
 
         internal static void SetForeColor(
-            object a,
-            Color e)
+            object control,
+            Color color)
         {
-            ((Control)a).ForeColor = e;
+            ((Control)control).ForeColor = color;
         }
 
         internal static void SetAutoScaleDimensions(
-            object a,
-            SizeF e)
+            object container,
+            SizeF dimensions)
         {
-            ((ContainerControl)a).AutoScaleDimensions = e;
+            ((ContainerControl)container).AutoScaleDimensions = dimensions;
         }
 
         internal static void SetAutoScaleMode(
-            object a,
-            AutoScaleMode e)
+            object container,
+            AutoScaleMode mode)
         {
-            ((ContainerControl)a).AutoScaleMode = e;
+            ((ContainerControl)container).AutoScaleMode = mode;
         }
 
         internal static Color GetWhiteColor()
@@ -300,112 +300,112 @@ namespace AboutForms
         }
 
         internal static void SetBackgroundImageLayout(
-            object a,
-            ImageLayout e)
+            object control,
+            ImageLayout layout)
         {
-            ((Control)a).BackgroundImageLayout = e;
+            ((Control)control).BackgroundImageLayout = layout;
         }
 
         internal static void SetClientSize(
-            object a,
-            Size e)
+            object form,
+            Size size)
         {
-            ((Form)a).ClientSize = e;
+            ((Form)form).ClientSize = size;
         }
 
         internal static void SetControlBox(
-            object a,
-            bool e)
+            object form,
+            bool controlBox)
         {
-            ((Form)a).ControlBox = e;
+            ((Form)form).ControlBox = controlBox;
         }
 
         internal static object GetControls(
-            object a)
+            object control)
         {
-            return ((Control)a).Controls;
+            return ((Control)control).Controls;
         }
 
         internal static void AddControl(
-            object a,
-            object e)
+            object controls,
+            object control)
         {
-            ((Control.ControlCollection)a).Add((Control)e);
+            ((Control.ControlCollection)controls).Add((Control)control);
         }
 
         internal static void SetFormBorderStyle(
-            object a,
-            FormBorderStyle e)
+            object form,
+            FormBorderStyle style)
         {
-            ((Form)a).FormBorderStyle = e;
+            ((Form)form).FormBorderStyle = style;
         }
 
         internal static void SetMaximizeBox(
-            object a,
-            bool e)
+            object form,
+            bool maximizeBox)
         {
-            ((Form)a).MaximizeBox = e;
+            ((Form)form).MaximizeBox = maximizeBox;
         }
 
         internal static void SetMinimizeBox(
-            object a,
-            bool e)
+            object form,
+            bool minimizeBox)
         {
-            ((Form)a).MinimizeBox = e;
+            ((Form)form).MinimizeBox = minimizeBox;
         }
 
         internal static void SetFormName(
-            object a,
-            object e)
+            object form,
+            object name)
         {
-            ((Control)a).Name = (string)e;
+            ((Control)form).Name = (string)name;
         }
 
         internal static void SetShowIcon(
-            object a,
-            bool e)
+            object form,
+            bool showIcon)
         {
-            ((Form)a).ShowIcon = e;
+            ((Form)form).ShowIcon = showIcon;
         }
 
         internal static void SetShowInTaskbar(
-            object a,
-            bool e)
+            object form,
+            bool showInTaskbar)
         {
-            ((Form)a).ShowInTaskbar = e;
+            ((Form)form).ShowInTaskbar = showInTaskbar;
         }
 
         internal static void SetStartPosition(
-            object a,
-            FormStartPosition e)
+            object form,
+            FormStartPosition position)
         {
-            ((Form)a).StartPosition = e;
+            ((Form)form).StartPosition = position;
         }
 
         internal static void SetTopMost(
-            object a,
-            bool e)
+            object form,
+            bool topMost)
         {
-            ((Form)a).TopMost = e;
+            ((Form)form).TopMost = topMost;
         }
 
         internal static void EndInitialize(
-            object a)
+            object component)
         {
-            ((System.ComponentModel.ISupportInitialize)a).EndInit();
+            ((System.ComponentModel.ISupportInitialize)component).EndInit();
         }
 
         internal static void ResumeControlLayout(
-            object a,
-            bool e)
+            object control,
+            bool performLayout)
         {
-            ((Control)a).ResumeLayout(e);
+            ((Control)control).ResumeLayout(performLayout);
         }
 
         internal static void PerformControlLayout(
-            object a)
+            object control)
         {
-            ((Control)a).PerformLayout();
+            ((Control)control).PerformLayout();
         }
 
         internal static void RunBootstrap()
@@ -414,9 +414,9 @@ namespace AboutForms
         }
 
         internal static void PrepareForm(
-            object a)
+            object form)
         {
-            ((AboutForm)a).components = new System.ComponentModel.Container();
+            ((AboutForm)form).components = new System.ComponentModel.Container();
         }
 
         internal static DateTime GetCurrentTime()
@@ -430,22 +430,22 @@ namespace AboutForms
         }
 
         internal static object GetAssemblyName(
-            object a)
+            object assembly)
         {
-            return ((System.Reflection.Assembly)a).GetName();
+            return ((System.Reflection.Assembly)assembly).GetName();
         }
 
         internal static object GetAssemblyVersion(
-            object a)
+            object assemblyName)
         {
-            return ((System.Reflection.AssemblyName)a).Version;
+            return ((System.Reflection.AssemblyName)assemblyName).Version;
         }
 
         internal static object ConcatStrings(
-            object a,
-            object e)
+            object first,
+            object second)
         {
-            return string.Concat((string)a, (string)e);
+            return string.Concat((string)first, (string)second);
         }
 
         internal static bool CheckStatus()
@@ -459,15 +459,15 @@ namespace AboutForms
         }
 
         internal static void SleepMilliseconds(
-            int a)
+            int milliseconds)
         {
-            System.Threading.Thread.Sleep(a);
+            System.Threading.Thread.Sleep(milliseconds);
         }
 
         internal static void CloseForm(
-            object a)
+            object form)
         {
-            ((Form)a).Close();
+            ((Form)form).Close();
         }
     }
 }
