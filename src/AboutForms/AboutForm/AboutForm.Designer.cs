@@ -137,9 +137,7 @@ namespace AboutForms
         public bool IsMinimumDisplayTimeElapsed()
         {
             int minimumSeconds = 2;
-            TimeSpan elapsed;
-            var now = GetCurrentTime();
-            elapsed = new TimeSpan(now.Ticks - startTime.Ticks);
+            TimeSpan elapsed = new TimeSpan(GetCurrentTime().Ticks - startTime.Ticks);
             if (elapsed.TotalSeconds >= minimumSeconds)
             {
                 return true;
